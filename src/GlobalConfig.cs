@@ -62,11 +62,11 @@ namespace WeiboHelper.Model
         /// encryption calls check, which this text doesn't define, and passes the quoted inner
         /// definition as its nu argument.
         /// </summary>
-        public static string SinaLoginEncodeScript36 = "function encryption(MyPassword) {var String1 ; String1=\"function check(str, nu){var pubkey=nu;var servertime=1317004053;var nonce=\"FB1VM3\",i,SSOEncode=str;rsaPassword=rsaKey(SSOEncode,servertime,nonce,pubkey) ;}\";var String3=MyPassword;var PassWord;PassWord=check(String3,String1);return PassWord;}";
+        public static string SinaLoginEncodeScript36 = "function encryption(MyPassword) {var String1 ; String1=\"function check(str, nu){var pubkey=nu;var servertime=1317004053;var nonce=\\\"FB1VM3\\\",i,SSOEncode=str;rsaPassword=rsaKey(SSOEncode,servertime,nonce,pubkey) ;}\";var String3=MyPassword;var PassWord;PassWord=check(String3,String1);return PassWord;}";
         /// <summary>
         /// Hashes pass with md5, turns the hex digest into raw characters through hexchar2bin,
         /// appends salt and hashes again; md5 must come from the evaluating context.
         /// </summary>
-        public static string QQLoginScript = "function encryption(p, pass, salt, verifycode) {var md5pass = hexchar2bin(md5(pass));var encpass = md5(md5pass + salt);return encpass;function hexchar2bin(str) {var arr = [];for (var i = 0; i < str.length; i + = 2) {arr.push(\"\\\\x\" + str.substr(i, 2));}arr = arr.join(\"\");return eval(\"'\" + arr + \"'\");}}";
+        public static string QQLoginScript = "function encryption(p, pass, salt, verifycode) {var md5pass = hexchar2bin(md5(pass));var encpass = md5(md5pass + salt);return encpass;function hexchar2bin(str) {var arr = [];for (var i = 0; i < str.length; i += 2) {arr.push(\"\\\\x\" + str.substr(i, 2));}arr = arr.join(\"\");return eval(\"'\" + arr + \"'\");}}";
     }
 }

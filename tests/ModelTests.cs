@@ -5,6 +5,7 @@
 using System;
 using System.IO;
 using System.Threading;
+using Jint;
 using WeiboHelper.Model.Beibei;
 using Xunit;
 
@@ -19,13 +20,14 @@ namespace WeiboHelper.Model.Tests
             Assert.Equal(new[] { "-1", "-1", "-1", "1", "1", "1", "100" },
                 new[] { redirect.comment, redirect.transmit, redirect.praise, redirect.exe_num, redirect.exe_space, redirect.starttime, redirect.pause_time });
 
+            redirect.userid = "u1";
             redirect.id = "42";
             redirect.url = "http://example.org/post";
             redirect.comment = "3";
             redirect.exebound = "9";
             Redirect copy = redirect.Clone();
             Assert.NotSame(redirect, copy);
-            Assert.Equal(new[] { "42", "http://example.org/post", "3", "9" }, new[] { copy.id, copy.url, copy.comment, copy.exebound });
+            Assert.Equal(new[] { "u1", "42", "http://example.org/post", "3", "9" }, new[] { copy.userid, copy.id, copy.url, copy.comment, copy.exebound });
             copy.comment = "5";
             Assert.Equal("3", redirect.comment);
 
@@ -105,6 +107,10 @@ namespace WeiboHelper.Model.Tests
             Assert.Same(GlobalConfig.BeibeiDataModel, GlobalConfig.BeibeiDataModel);
             Assert.Equal(Path.Combine(AppContext.BaseDirectory, "image", "verify_photo.jpg"), GlobalConfig.VerifyPhotoPath);
             Assert.True(Path.IsPathRooted(GlobalConfig.VerifyPhotoPath));
+
+            Engine engine = new Engine();
+            engine.Execute(GlobalConfig.QQLoginScript);
+            engine.Execute(GlobalConfig.SinaLoginEncodeScript36);
 
             RedirectAndComment entry = new RedirectAndComment();
             GlobalConfig.RedirectAndCommentMicroBlogs.Add("blog-1", entry);

@@ -48,6 +48,7 @@ namespace WeiboHelper.Model.Beibei
         public Redirect Clone()
         {
             Redirect redirect = new Redirect();
+            redirect.userid = this.userid;
             redirect.id = this.id;
             redirect.url = this.url;
             redirect.title = this.title;
